@@ -1,0 +1,22 @@
+using System;
+using System.Windows.Forms;
+
+namespace ZenbeTia
+{
+    static class Program
+    {
+        /// <summary>
+        /// 应用程序的主入口点。
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            // Both calls must run before any window is created, and the second throws otherwise.
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new Galrilix_Open());
+        }
+    }
+
+
+}
