@@ -1,4 +1,4 @@
-namespace JalveTor
+namespace ZenbeTia_BEL
 {
     /// <summary>
     /// 考试头部的区域信息

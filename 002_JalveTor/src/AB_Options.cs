@@ -1,4 +1,4 @@
-namespace JalveTor
+namespace ZenbeTia_BEL
 {
     /// <summary>
     /// Pairs an option type with its count; nothing here checks the count against any option

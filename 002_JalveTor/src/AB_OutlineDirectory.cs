@@ -1,4 +1,4 @@
-namespace JalveTor
+namespace ZenbeTia_BEL
 {
 
     #region AB_outlineDirecotry

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace JalveTor
+namespace ZenbeTia_BEL
 {
     /// <summary>
     /// Both lists are static and created once. They are shared by all screens and keep their

@@ -1,4 +1,4 @@
-namespace JalveTor
+namespace ZenbeTia_BEL
 {
     /// <summary>
     /// One instance per question type. Only TestPaperName is static, so it is shared by every score

@@ -1,4 +1,4 @@
-namespace JalveTor
+namespace ZenbeTia_BEL
 {
     /// <summary>
     /// Same three fields as AB_OutlineDirectory, but it is a separate type, so one cannot be

@@ -1,4 +1,4 @@
-namespace JalveTor
+namespace ZenbeTia_BEL
 {
     /// <summary>
     /// An id and category name pair; BT_ID is 0 until a row is loaded.

@@ -1,4 +1,4 @@
-namespace JalveTor
+namespace ZenbeTia_BEL
 {
     /// <summary>
     /// Every member is static, so only one question is held at a time for the whole process.

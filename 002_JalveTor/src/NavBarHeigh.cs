@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace JalveTor
+namespace ZenbeTia_BEL
 {
     /// <summary>
     /// 存储导航栏的高度

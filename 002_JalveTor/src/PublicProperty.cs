@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Data;
 
-namespace JalveTor
+namespace ZenbeTia_BEL
 {
     /// <summary>
     /// 在复制题或卷大纲时需要存储一些信息，这个类主要登记这些信息

@@ -1,10 +1,10 @@
-using JalveTor;
+using ZenbeTia_BEL;
 using ZenbeTia_DAL;
 using System;
 using System.Data;
 using System.Data.SQLite;
 
-namespace CyreTra
+namespace ZenbeTia_BLL
 {
     public class CalculationScore
     {

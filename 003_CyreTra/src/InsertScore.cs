@@ -2,12 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using ZenbeTia_DAL;
-using JalveTor;
+using ZenbeTia_BEL;
 using System.Data.SQLite;
 using System.Data;
 using System.Data.Common;
 
-namespace CyreTra
+namespace ZenbeTia_BLL
 {
     public class InsertScore
     {

@@ -7,7 +7,7 @@ using System.IO;
 using System.Reflection;
 using Microsoft.Win32;
 
-namespace CyreTra
+namespace ZenbeTia_BLL
 {
     public class Security
     {

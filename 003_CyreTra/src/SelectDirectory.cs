@@ -3,7 +3,7 @@ using System.Linq;
 using ZenbeTia_DAL;
 using System.Data;
 
-namespace CyreTra
+namespace ZenbeTia_BLL
 {
     public class SelectDirectory
     {

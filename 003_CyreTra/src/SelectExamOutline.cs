@@ -1,7 +1,7 @@
 using ZenbeTia_DAL;
 using System.Data;
 
-namespace CyreTra
+namespace ZenbeTia_BLL
 {
     public class SelectExamOutline
     {

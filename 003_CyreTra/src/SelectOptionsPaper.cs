@@ -1,11 +1,11 @@
-using JalveTor;
+using ZenbeTia_BEL;
 using ZenbeTia_DAL;
 using System;
 using System.Data;
 using System.Linq;
 using System.Text;
 
-namespace CyreTra
+namespace ZenbeTia_BLL
 {
     //根据生成试卷命题的类型筛选符合条件的试题
     public class SelectOptionsPaper

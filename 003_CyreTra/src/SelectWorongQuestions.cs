@@ -2,11 +2,11 @@ using System;
 using System.Linq;
 using System.Data;
 using ZenbeTia_DAL;
-using JalveTor;
+using ZenbeTia_BEL;
 using System.Data.SQLite;
 using System.Data.Common;
 
-namespace CyreTra
+namespace ZenbeTia_BLL
 {
     public class SelectWorongQuestions
     {

@@ -1,11 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using JalveTor;
+using ZenbeTia_BEL;
 using ZenbeTia_DAL;
 using System.Data.SQLite;
 
-namespace CyreTra
+namespace ZenbeTia_BLL
 {
     public class Select_Diff_Topic_TestPaper
     {

@@ -1,9 +1,9 @@
-using JalveTor;
+using ZenbeTia_BEL;
 using ZenbeTia_DAL;
 using System.Data.SQLite;
 using System.Data.Common;
 
-namespace CyreTra
+namespace ZenbeTia_BLL
 {
     public class TmdetailQuestion
     {
