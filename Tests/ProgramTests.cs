@@ -1,0 +1,141 @@
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+using ZenbeTia_BEL;
+using ZenbeTia_BLL;
+
+namespace ZenbeTia.Tests
+{
+    /// <summary>P1 start, P2 main window, P3 category tree, P4 trial prompt, P5 practice page.</summary>
+    public class ProgramTests : DbTest
+    {
+        private static void Bank()
+        {
+            Exec("insert into galrilix_tree values ('0',null,',','题库','','题库管理','1'),('1','0',',1,','第一章','库','题库管理','2'),('2','0',',2,','第二章','','题库管理','3'),('9',null,',9,','大纲','','其它','4')");
+            Exec("insert into galrilix_tmtype(tmform_name,tmform_score) values ('单选题','2'),('判断题','1')");
+            Question("单选题", "A", ",1,");
+            Question("判断题", "1", ",1,");
+            Question("单选题", "A", ",2,", content: "第二章的题");
+        }
+
+        private static Form Host(Control screen)
+        {
+            Form form = new Form();
+            screen.Dock = DockStyle.Fill;
+            form.Controls.Add(screen);
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        [Fact]
+        public void Start_ShowsTheSplashThenTheMainWindowAfterTwoSeconds()
+        {
+            Galrilix_Open open = new Galrilix_Open();
+            open.Show();
+            Assert.Empty(Application.OpenForms.OfType<Galrilix_Main>());
+
+            Ui.Pump(() => Application.OpenForms.OfType<Galrilix_Main>().Any());
+
+            Galrilix_Main main = Application.OpenForms.OfType<Galrilix_Main>().Single();
+            Assert.True(main.Visible);
+            Assert.False(open.Visible);
+            main.Dispose();
+            open.Dispose();
+        }
+
+        [Fact]
+        public void MainWindow_OpensPracticeStatisticsAndTheExamLogin()
+        {
+            Bank();
+            Galrilix_Main main = new Galrilix_Main();
+            main.Show();
+            Panel content = Ui.Field<Panel>(main, "panContent");
+
+            Ui.Call(main, "btnPractice_Click");
+            Assert.IsType<UC_Tmdetail>(content.Controls.Cast<Control>().Single());
+            Ui.Call(main, "btnStatistics_Click");
+            Assert.IsType<UC_StatisticalAnalysis>(content.Controls.Cast<Control>().Single());
+            using (ModalAnswerer answerer = new ModalAnswerer())
+            {
+                Ui.Call(main, "btnExam_Click");
+                Assert.Equal(new[] { "Galrilix_ExamForm1:考试" }, answerer.Seen);
+            }
+            main.Dispose();
+        }
+
+        [Fact]
+        public void CategoryTree_BuildsRootsChildrenAndLeafIconsAndLoadsTheFirstQuestions()
+        {
+            Bank();
+            UC_Tmdetail.testDirectory = -1;
+            UC_Tmdetail detail = new UC_Tmdetail();
+            Form form = Host(detail);
+
+            TreeView tree = Ui.Field<TreeView>(detail, "tvdatamessage");
+            TreeNode root = tree.Nodes.Cast<TreeNode>().Single();
+            Assert.Equal("题库", root.Text);
+            Assert.Equal(new[] { "第一章", "第二章" }, root.Nodes.Cast<TreeNode>().Select(n => n.Text));
+            Assert.Equal(new[] { 3, 1 }, root.Nodes.Cast<TreeNode>().Select(n => n.ImageIndex));
+            Assert.Equal(3, PublicProperty.dtquestion.Rows.Count);
+            Assert.IsType<UC_TMPAGE>(Ui.Field<Panel>(detail, "panQueShow").Controls[0]);
+            form.Dispose();
+        }
+
+        [Fact]
+        public void CategoryClick_WhileInTrial_YesOpensRegistrationAndNoLoadsTheCategory()
+        {
+            Bank();
+            UC_Tmdetail detail = new UC_Tmdetail();
+            Form form = Host(detail);
+            TreeNode chapter = Ui.Field<TreeView>(detail, "tvdatamessage").Nodes[0].Nodes[1];
+            TreeNodeMouseClickEventArgs click = new TreeNodeMouseClickEventArgs(chapter, MouseButtons.Left, 1, chapter.Bounds.X + 5, chapter.Bounds.Y + 5);
+            Assert.Equal("0", Properties.Settings.Default.TUTOR_INFO_IS_REG);
+
+            using (ModalAnswerer answerer = new ModalAnswerer(DialogResult.Yes))
+            {
+                Ui.Call(detail, "tvdatamessage_NodeMouseClick", click);
+                Assert.Equal(new[] { "MessageBoxForm:当前为试用版，请您注册!", "SecurityForm:软件注册" }, answerer.Seen);
+                Assert.Null(PublicProperty.TreeValue);
+            }
+            using (ModalAnswerer answerer = new ModalAnswerer(DialogResult.No))
+            {
+                Ui.Call(detail, "tvdatamessage_NodeMouseClick", click);
+                Assert.Equal(new[] { "MessageBoxForm:当前为试用版，请您注册!" }, answerer.Seen);
+            }
+            Assert.Equal("第二章", PublicProperty.TreeValue);
+            Assert.Equal("第二章的题", Assert.Single(PublicProperty.dtquestion.Rows.Cast<DataRow>())["tm_content"]);
+            form.Dispose();
+        }
+
+        [Fact]
+        public void PracticePage_ListsFiltersSearchesSkipsAndSaysWhenNothingMatches()
+        {
+            Bank();
+            UC_Tmdetail.testDirectory = 1;
+            PublicProperty.MoKuai = "stlx";
+            UC_TMPAGE page = new UC_TMPAGE();
+            Form form = Host(page);
+            ComboBox types = Ui.Field<ComboBox>(page, "txCom");
+            ComboBox difficulty = Ui.Field<ComboBox>(page, "ndcom");
+            Label count = Ui.Field<Label>(page, "lblTestCount");
+
+            Assert.Equal(new[] { "全部", "单选题", "判断题" }, types.Items.Cast<AB_Topic>().Select(t => t.T_TypeName));
+            Assert.Equal("全部", types.Text);
+            Assert.Equal(11, difficulty.Items.Count);
+            Ui.Call(page, "userButtonControl3_Click");
+            Assert.StartsWith("一共抽取了2道题,现在是第1道题", count.Text);
+            Ui.Call(page, "btnCdown_Click");
+            Assert.StartsWith("一共抽取了2道题,现在是第2道题", count.Text);
+
+            difficulty.SelectedItem = "0.9";
+            using (ModalAnswerer answerer = new ModalAnswerer())
+            {
+                Ui.Call(page, "userButtonControl3_Click");
+                Assert.Equal(new[] { "MessageBoxForm:当前没有试题信息!" }, answerer.Seen);
+            }
+            form.Dispose();
+        }
+    }
+}
