@@ -41,8 +41,8 @@ namespace ZenbeTia.Tests
             Galrilix_Main main = Application.OpenForms.OfType<Galrilix_Main>().Single();
             Assert.True(main.Visible);
             Assert.False(open.Visible);
-            main.Dispose();
-            open.Dispose();
+            main.Close();
+            Assert.True(open.IsDisposed);
         }
 
         [Fact]

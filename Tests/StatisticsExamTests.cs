@@ -118,6 +118,25 @@ namespace ZenbeTia.Tests
         }
 
         [Fact]
+        public void Exam_WhenTimeRunsOut_SubmitsByItself()
+        {
+            Exec("insert into galrilix_exam_paperinfo(paper_name,paper_time) values ('试卷一','1')");
+            PaperQuestion(1, 1, "单选题", "B", 2);
+            Galrilix_ExamForm2 exam = new Galrilix_ExamForm2();
+            exam.Show();
+            Ui.Call(exam, "btnStart_Click");
+            typeof(Galrilix_ExamForm2).GetField("secondsLeft", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(exam, 1);
+
+            using (ModalAnswerer answerer = new ModalAnswerer())
+            {
+                Ui.Pump(() => answerer.Seen.Count > 0, 4000);
+                Assert.Equal(new[] { "Results:Results" }, answerer.Seen);
+            }
+            Assert.Equal("1|0|0", Scalar("select sa_allquestionscount||'|'||sa_truequestionscount||'|'||sa_falsequestionscount from galrilix_statisticalanalysis"));
+            Assert.Equal("1", Scalar("select group_concat(ctk_tmid) from galrilix_worongquestion"));
+        }
+
+        [Fact]
         public void Results_AddsTheTotalsRowAndConfirmEmptiesTheList()
         {
             PublicProperty.socker.Add(new AB_Score { QuesType = "单选题", AllQuestionsCount = 6, TrueQuestionsCount = 5, FalseQuestionsCount = 1, LastScore = 10, CorrectProportions = "83.33%" });
