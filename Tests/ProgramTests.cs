@@ -7,7 +7,7 @@ using ZenbeTia_BLL;
 
 namespace ZenbeTia.Tests
 {
-    /// <summary>P1 start, P2 main window, P3 category tree, P4 trial prompt, P5 practice page.</summary>
+    /// <summary>P1 start, P2 main window, P3 category tree, P4 trial prompt, P5 practice page, P6 practice answering.</summary>
     public class ProgramTests : DbTest
     {
         private static void Bank()
@@ -135,6 +135,33 @@ namespace ZenbeTia.Tests
                 Ui.Call(page, "userButtonControl3_Click");
                 Assert.Equal(new[] { "MessageBoxForm:当前没有试题信息!" }, answerer.Seen);
             }
+            form.Dispose();
+        }
+
+        [Fact]
+        public void PracticeAnswering_WithoutAChoiceAsksForOneAndShowsTheAnswerOnRequest()
+        {
+            Bank();
+            UC_Tmdetail.testDirectory = 1;
+            PublicProperty.MoKuai = "stlx";
+            UC_TMPAGE page = new UC_TMPAGE();
+            Form form = Host(page);
+            Ui.Call(page, "userButtonControl3_Click");
+            Label answer = Ui.Field<Label>(page, "lblAnswer");
+
+            using (ModalAnswerer answerer = new ModalAnswerer())
+            {
+                Ui.Call(page, "btnBetermine_Click");
+                Assert.Equal(new[] { "MessageBoxForm:请选择你的答案" }, answerer.Seen);
+            }
+            page.LastCount();
+            Assert.Equal("A", answer.Text);
+            Ui.Call(page, "btnCdown_Click");
+            page.LastCount();
+            Assert.Equal(" 对", answer.Text);
+            page.OneCount();
+            Assert.Equal("", answer.Text);
+            Assert.Equal("确定", Ui.Field<Control>(page, "btnBetermine").Tag);
             form.Dispose();
         }
     }

@@ -118,6 +118,26 @@ namespace ZenbeTia.Tests
         }
 
         [Fact]
+        public void Exam_WithoutAPaperOrWithAnEmptyPaper_SaysSoAndDoesNotStart()
+        {
+            Galrilix_ExamForm2 none = new Galrilix_ExamForm2();
+            none.Show();
+            Exec("insert into galrilix_exam_paperinfo(paper_name,paper_time) values ('空试卷','30')");
+            Galrilix_ExamForm2 empty = new Galrilix_ExamForm2();
+            empty.Show();
+
+            using (ModalAnswerer answerer = new ModalAnswerer())
+            {
+                Ui.Call(none, "btnStart_Click");
+                Ui.Call(empty, "btnStart_Click");
+                Assert.Equal(new[] { "MessageBoxForm:当前没有试卷!", "MessageBoxForm:该试卷没有试题!" }, answerer.Seen);
+            }
+            Assert.False(Ui.Field<Panel>(empty, "panExam").Visible);
+            none.Dispose();
+            empty.Dispose();
+        }
+
+        [Fact]
         public void Exam_WhenTimeRunsOut_SubmitsByItself()
         {
             Exec("insert into galrilix_exam_paperinfo(paper_name,paper_time) values ('试卷一','1')");
