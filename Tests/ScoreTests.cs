@@ -47,12 +47,7 @@ namespace ZenbeTia.Tests
 
             Assert.True(done);
             Assert.Equal(new[] { "2", "4" }, Select_Diff_Topic_TestPaper.SelectScorer().Select(t => t.T_Scorer));
-            Assert.False(DBHelper_InTransaction());
-        }
-
-        private static bool DBHelper_InTransaction()
-        {
-            return !ZenbeTia_DAL.DBHelper.Con.AutoCommit;
+            Assert.True(ZenbeTia_DAL.DBHelper.Con.AutoCommit);
         }
 
         [Fact]
