@@ -57,11 +57,10 @@ namespace ZenbeTia.Tests
             Assert.IsType<UC_Tmdetail>(content.Controls.Cast<Control>().Single());
             Ui.Call(main, "btnStatistics_Click");
             Assert.IsType<UC_StatisticalAnalysis>(content.Controls.Cast<Control>().Single());
-            using (ModalAnswerer answerer = new ModalAnswerer())
-            {
-                Ui.Call(main, "btnExam_Click");
-                Assert.Equal(new[] { "Galrilix_ExamForm1:考试" }, answerer.Seen);
-            }
+            Ui.Call(main, "btnExam_Click");
+            Galrilix_ExamForm1 login = Application.OpenForms.OfType<Galrilix_ExamForm1>().Single();
+            Assert.True(login.Visible);
+            login.Dispose();
             main.Dispose();
         }
 

@@ -46,8 +46,7 @@ namespace ZenbeTia
         private void btnExam_Click(object sender, EventArgs e)
         {
             Galrilix_ExamForm1 form = new Galrilix_ExamForm1();
-            form.ShowDialog();
-            form.Dispose();
+            form.Show();
         }
 
         private void Galrilix_Main_FormClosed(object sender, FormClosedEventArgs e)
