@@ -108,14 +108,22 @@ namespace ZenbeTia.Tests
             form.Dispose();
         }
 
-        [Fact]
-        public void PracticePage_ListsFiltersSearchesSkipsAndSaysWhenNothingMatches()
+        /// <summary>The practice page as the chapter view opens it on category 1.</summary>
+        private static UC_TMPAGE PracticePageOnChapterOne()
         {
             Bank();
             UC_Tmdetail.testDirectory = 1;
             PublicProperty.MoKuai = "stlx";
             UC_TMPAGE page = new UC_TMPAGE();
-            Form form = Host(page);
+            Host(page);
+            return page;
+        }
+
+        [Fact]
+        public void PracticePage_ListsFiltersSearchesSkipsAndSaysWhenNothingMatches()
+        {
+            UC_TMPAGE page = PracticePageOnChapterOne();
+            Form form = page.FindForm();
             ComboBox types = Ui.Field<ComboBox>(page, "txCom");
             ComboBox difficulty = Ui.Field<ComboBox>(page, "ndcom");
             Label count = Ui.Field<Label>(page, "lblTestCount");
@@ -140,11 +148,8 @@ namespace ZenbeTia.Tests
         [Fact]
         public void PracticeAnswering_WithoutAChoiceAsksForOneAndShowsTheAnswerOnRequest()
         {
-            Bank();
-            UC_Tmdetail.testDirectory = 1;
-            PublicProperty.MoKuai = "stlx";
-            UC_TMPAGE page = new UC_TMPAGE();
-            Form form = Host(page);
+            UC_TMPAGE page = PracticePageOnChapterOne();
+            Form form = page.FindForm();
             Ui.Call(page, "userButtonControl3_Click");
             Label answer = Ui.Field<Label>(page, "lblAnswer");
 
