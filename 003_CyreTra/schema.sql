@@ -16,7 +16,9 @@ create table if not exists galrilix_tree (
 
 -- Questions. tree_road lists the ids of the categories above, as ",1,5,";
 -- tm_basetx 单选题 / 多选题 / 判断题; tm_answer option letters such as "AC", or 1 / 0 for 判断题;
--- a material stem has tm_istg '1' and a tm_tmid, its questions tm_istg '0' and the same tm_tmid;
+-- a material stem has tm_istg '1' and a numeric tm_tmid, its questions tm_istg '0' and the same tm_tmid
+-- (they take the stem's options when their own tm_select0 is empty); any other question keeps the
+-- default tm_istg '' (not NULL, which the queries' tm_istg != '1' leave out), so a 判断题 needs no options;
 -- tm_registered '0' opens a question to trial users.
 create table if not exists galrilix_tmdetail (
     tm_id integer primary key autoincrement,
@@ -28,7 +30,7 @@ create table if not exists galrilix_tmdetail (
     tm_answer varchar(20),
     tm_explain text,
     tm_basetx varchar(20),
-    tm_istg varchar(1) default '0',
+    tm_istg varchar(1) default '',
     tm_tmid varchar(20),
     tm_difficulty varchar(10) default '',
     tm_registered varchar(1) default '0',
@@ -68,7 +70,7 @@ create table if not exists galrilix_exam_paperinfo (
     paper_time varchar(20)
 );
 
--- A paper's questions: paper_id and the question columns of galrilix_tmdetail.
+-- A paper's questions: paper_id and the question columns of galrilix_tmdetail, with the same conventions.
 create table if not exists galrilix_exam_regularpaper (
     paper_id integer,
     tm_id integer,
@@ -80,7 +82,7 @@ create table if not exists galrilix_exam_regularpaper (
     tm_answer varchar(20),
     tm_explain text,
     tm_basetx varchar(20),
-    tm_istg varchar(1) default '0',
+    tm_istg varchar(1) default '',
     tm_tmid varchar(20),
     tm_difficulty varchar(10) default '',
     tm_registered varchar(1) default '0',

@@ -43,7 +43,7 @@ namespace ZenbeTia.Tests
 
         /// <summary>Adds a question to the bank; returns its tm_id.</summary>
         protected static int Question(string basetx, string answer, string road, string type = null, string registered = "0",
-            string difficulty = "0.1", int mark = 1, string istg = "0", string tmid = "", string content = "q", string select0 = "a")
+            string difficulty = "0.1", int mark = 1, string istg = "", string tmid = "", string content = "q", string select0 = "a")
         {
             Exec("insert into galrilix_tmdetail(tm_mark,tm_content,tm_type,tm_select0,tm_select1,tm_select2,tm_answer,tm_basetx,tm_istg,tm_tmid,tree_road,tm_difficulty,tm_registered) values ("
                 + mark + ",'" + content + "','" + (type ?? basetx) + "','" + select0 + "','b','c','" + answer + "','" + basetx + "','" + istg + "','" + tmid + "','" + road + "','" + difficulty + "','" + registered + "')");
@@ -51,7 +51,7 @@ namespace ZenbeTia.Tests
         }
 
         /// <summary>Adds a question to an exam paper.</summary>
-        protected static void PaperQuestion(int paper, int id, string basetx, string answer, int mark, string istg = "0", string tmid = "", string select0 = "a")
+        protected static void PaperQuestion(int paper, int id, string basetx, string answer, int mark, string istg = "", string tmid = "", string select0 = "a")
         {
             Exec("insert into galrilix_exam_regularpaper(paper_id,tm_id,tm_mark,tm_content,tm_type,tm_select0,tm_select1,tm_select2,tm_answer,tm_basetx,tm_istg,tm_tmid) values ("
                 + paper + "," + id + "," + mark + ",'q" + id + "','" + basetx + "','" + select0 + "','" + (select0 == "" ? "" : "b") + "','" + (select0 == "" ? "" : "c") + "','" + answer + "','" + basetx + "','" + istg + "','" + tmid + "')");

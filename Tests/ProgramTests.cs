@@ -15,7 +15,8 @@ namespace ZenbeTia.Tests
             Exec("insert into galrilix_tree values ('0',null,',','题库','','题库管理','1'),('1','0',',1,','第一章','库','题库管理','2'),('2','0',',2,','第二章','','题库管理','3'),('9',null,',9,','大纲','','其它','4')");
             Exec("insert into galrilix_tmtype(tmform_name,tmform_score) values ('单选题','2'),('判断题','1')");
             Question("单选题", "A", ",1,");
-            Question("判断题", "1", ",1,");
+            // A 判断题 as the README has it put in: no options, tm_istg left to the schema's default.
+            Exec("insert into galrilix_tmdetail(tm_content,tm_type,tm_basetx,tm_answer,tm_mark,tm_difficulty,tree_road) values ('判断','判断题','判断题','1',1,'0.1',',1,')");
             Question("单选题", "A", ",2,", content: "第二章的题");
         }
 
@@ -131,9 +132,17 @@ namespace ZenbeTia.Tests
             Assert.Equal(new[] { "全部", "单选题", "判断题" }, types.Items.Cast<AB_Topic>().Select(t => t.T_TypeName));
             Assert.Equal("全部", types.Text);
             Assert.Equal(11, difficulty.Items.Count);
+            types.SelectedIndex = 2;
+            Ui.Call(page, "userButtonControl3_Click");
+            Assert.Equal("一共抽取了1道题,现在是第1道题     本题为：判断题，本题：1分", count.Text);
+            types.SelectedIndex = 0;
             Ui.Call(page, "userButtonControl3_Click");
             Assert.StartsWith("一共抽取了2道题,现在是第1道题", count.Text);
-            Ui.Call(page, "btnCdown_Click");
+            using (ModalAnswerer answerer = new ModalAnswerer())
+            {
+                Ui.Call(page, "btnCdown_Click");
+                Assert.Empty(answerer.Seen);
+            }
             Assert.StartsWith("一共抽取了2道题,现在是第2道题", count.Text);
 
             difficulty.SelectedItem = "0.9";
@@ -160,7 +169,8 @@ namespace ZenbeTia.Tests
             }
             page.LastCount();
             Assert.Equal("A", answer.Text);
-            Ui.Call(page, "btnCdown_Click");
+            using (new ModalAnswerer())
+                Ui.Call(page, "btnCdown_Click");
             page.LastCount();
             Assert.Equal(" 对", answer.Text);
             page.OneCount();

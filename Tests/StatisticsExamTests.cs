@@ -76,7 +76,7 @@ namespace ZenbeTia.Tests
             Exec("insert into galrilix_exam_paperinfo(paper_name,paper_time) values ('试卷一','30'),('试卷二','10')");
             PaperQuestion(1, 1, "单选题", "B", 2);
             PaperQuestion(1, 2, "单选题", "", 0, istg: "1", tmid: "7", select0: "x");
-            PaperQuestion(1, 3, "单选题", "C", 2, tmid: "7", select0: "");
+            PaperQuestion(1, 3, "单选题", "C", 2, istg: "0", tmid: "7", select0: "");
             PaperQuestion(1, 4, "多选题", "AC", 3);
             PaperQuestion(1, 5, "判断题", "0", 1);
             Galrilix_ExamForm1 login = new Galrilix_ExamForm1();
