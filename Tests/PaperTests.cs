@@ -69,7 +69,7 @@ namespace ZenbeTia.Tests
             DataTable paper = SelectOptionsPaper.SelectOptiPaper();
 
             Assert.Equal(wrong, Convert.ToInt32(Assert.Single(paper.Rows.Cast<DataRow>())["tm_id"]));
-            Assert.Equal(2, SelectOptionsPaper.selecttypequestioncount(0, "单选题", 0));
+            Assert.Equal(1, SelectOptionsPaper.selecttypequestioncount(0, "单选题", 0));
         }
 
         [Fact]
@@ -100,7 +100,7 @@ namespace ZenbeTia.Tests
             Assert.Equal(new[] { 1, 3, 2 }, SelectTestPapers_Questions.SelectTestQuestion().Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["tm_id"])));
             Assert.Equal("30", SelectTestPapers_Questions.SelectPaperTimer());
             Assert.Equal(2, SelectTestPapers_Questions.SelectTheTypeQuestionCount("单选题", 1));
-            Assert.Equal(3, SelectTestPapers_Questions.SelectPaperQuestionsCount("单选题"));
+            Assert.Equal(2, SelectTestPapers_Questions.SelectPaperQuestionsCount("单选题"));
             Assert.Equal("q4", SelectTestPapers_Questions.SelectZTTheQuestion(8).Rows[0]["tm_content"]);
 
             AB_ExamMark.PaperID = "1";

@@ -151,6 +151,12 @@ namespace ZenbeTia.Tests
                 Ui.Call(page, "userButtonControl3_Click");
                 Assert.Equal(new[] { "MessageBoxForm:当前没有试题信息!" }, answerer.Seen);
             }
+
+            // A question marked as a material's (tm_istg '0') that names no material shows on its own.
+            Exec("insert into galrilix_tmdetail(tm_content,tm_type,tm_basetx,tm_answer,tm_mark,tm_difficulty,tree_road,tm_istg) values ('判断','判断题','判断题','0',1,'0.5',',1,','0')");
+            difficulty.SelectedItem = "0.5";
+            Ui.Call(page, "userButtonControl3_Click");
+            Assert.StartsWith("一共抽取了1道题,现在是第1道题", count.Text);
             form.Dispose();
         }
 

@@ -48,6 +48,11 @@ namespace ZenbeTia.Tests
             Assert.True(done);
             Assert.Equal(new[] { "2", "4" }, Select_Diff_Topic_TestPaper.SelectScorer().Select(t => t.T_Scorer));
             Assert.True(ZenbeTia_DAL.DBHelper.Con.AutoCommit);
+
+            // An update that fails takes back the ones before it and ends the transaction.
+            Assert.False(InsertScore.UpdateSocore(new List<AB_Topic> { new AB_Topic { T_TypeName = "单选题", T_Scorer = "9" }, null }));
+            Assert.Equal(new[] { "2", "4" }, Select_Diff_Topic_TestPaper.SelectScorer().Select(t => t.T_Scorer));
+            Assert.True(ZenbeTia_DAL.DBHelper.Con.AutoCommit);
         }
 
         [Fact]

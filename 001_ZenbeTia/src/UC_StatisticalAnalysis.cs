@@ -14,9 +14,14 @@ namespace ZenbeTia
         public UC_StatisticalAnalysis()
         {
             InitializeComponent();
+            chartSTLXWidth = chartSTLX.Width;
+            chartMNKSWidth = chartMNKS.Width;
         }
         public DataTable dtSTLX = null;  //表：统计分析 自主练习
         public DataTable dtMNKS = null;  //表：统计分析 模拟考试
+        private int chartSTLXWidth, chartMNKSWidth;  //图表未加宽时的宽度
+        private static readonly Font gridFont = new Font("Tahoma", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+        private static readonly Font gridHeaderFont = new Font("Tahoma", 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
 
         private void UC_StatisticalAnalysis_Load(object sender, EventArgs e)
         {
@@ -63,7 +68,10 @@ namespace ZenbeTia
             _stringFlag.LineAlignment = StringAlignment.Center;
 
             //绘制选项卡标题
-            g.DrawString(_tabPage.Text, _tabFont, _textBrush, (RectangleF)_tabBounds, new StringFormat(_stringFlag));
+            g.DrawString(_tabPage.Text, _tabFont, _textBrush, (RectangleF)_tabBounds, _stringFlag);
+            _textBrush.Dispose();
+            _tabFont.Dispose();
+            _stringFlag.Dispose();
         }
         /// <summary>
         /// 显示table统计分析 自主练习
@@ -81,6 +89,7 @@ namespace ZenbeTia
   
             // Each row beyond the third widens the chart by 180 px. With 5 rows, 2 × 180 = 360 px
             // is added, and the panel scrolls to show it.
+            chartSTLX.Width = chartSTLXWidth;
             if (dgvSTLX.RowCount > 3)
             {
                 for (int i = 3; i < dgvSTLX.RowCount; i++)
@@ -119,6 +128,7 @@ namespace ZenbeTia
             dgvMNKS.DataSource = dtMNKS;
             chartMNKS.DataSource = dtMNKS;
 
+            chartMNKS.Width = chartMNKSWidth;
             if (dgvMNKS.RowCount > 3)
             {
                 for (int i = 3; i < dgvMNKS.RowCount; i++)
@@ -234,9 +244,9 @@ namespace ZenbeTia
             grid.BorderStyle = BorderStyle.None;
             grid.ColumnHeadersBorderStyle = DataGridViewHeaderBorderStyle.Single;
 
-            grid.Font = new Font("Tahoma", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            grid.Font = gridFont;
 
-            grid.ColumnHeadersDefaultCellStyle.Font = new Font("Tahoma", 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+            grid.ColumnHeadersDefaultCellStyle.Font = gridHeaderFont;
 
             grid.ColumnHeadersHeight = 30;
             grid.RowTemplate.Height = 28;

@@ -312,10 +312,11 @@ namespace ZenbeTia
 
 
             htmlStr = htmlStr + "<div class=\"questionsBox\"><ul>";
-            // A linked question whose own tm_select0 is empty takes its inputs from the stem row.
+            // A linked question whose own tm_select0 is empty and whose tm_tmid names its stem takes
+            // its inputs from the stem row.
             // All of them go in one list item, without labels. In every other case the inputs come
             // from this row, each in its own item with a clickable label.
-            if (tgStr != null && tgStr == "0" && row["tm_select0"].ToString() == "")
+            if (tgStr != null && tgStr == "0" && row["tm_select0"].ToString() == "" && row["tm_tmid"].ToString() != "")
             {
                 string tmtmid = row["tm_tmid"].ToString();
                 ZenbeTia_BEL.PublicProperty.dtOneQuestion = ZenbeTia_BLL.SelectTestQuestions.SelectZTTheQuestion(Convert.ToInt32(tmtmid));

@@ -88,10 +88,11 @@ namespace ZenbeTia_BLL
         //修改分数
         public static bool UpdateSocore(List<AB_Topic> list)
         {
+            DbTransaction ddd = null;
             try
             {
                 SQLiteCommand comm = new SQLiteCommand(DBHelper.Con);
-                DbTransaction ddd = DBHelper.Con.BeginTransaction();
+                ddd = DBHelper.Con.BeginTransaction();
                 for (int i = 0; i < list.Count; i++)
                 {
                     string sql;
@@ -108,6 +109,14 @@ namespace ZenbeTia_BLL
             catch (Exception ex)
             {
                 return false;
+            }
+            finally
+            {
+                //未提交的修改在这里撤销
+                if (ddd != null)
+                {
+                    ddd.Dispose();
+                }
             }
         }
     }

@@ -165,7 +165,7 @@ namespace ZenbeTia_BLL
             }
             else if (PublicProperty.xuanxiang == "worong")
             {
-                builder.Append("select count(*) from galrilix_tmdetail where tm_id in(select ctk_tmid from galrilix_worongquestion ) and tm_type='" + EscapeSqlValue(type) + "'  and tm_basetx in('单选题','多选题','判断题')");
+                builder.Append("select count(*) from galrilix_tmdetail where tm_istg!='1' and tree_road like '%" + EscapeSqlValue(PublicProperty.kemus[j]) + "%' and tm_id in(select ctk_tmid from galrilix_worongquestion ) and tm_type='" + EscapeSqlValue(type) + "'  and tm_basetx in('单选题','多选题','判断题')");
 
                 var Properties = PublicProperty.Properties;
                 if (Properties == "0")

@@ -72,7 +72,7 @@ namespace ZenbeTia_BLL
         /// <returns></returns>
         public static int SelectPaperQuestionsCount(string type_id)
         {
-            string sql = "select count(*) from galrilix_exam_regularpaper where tm_istg!='1' and tm_type='"+Escape(type_id)+"'";
+            string sql = "select count(*) from galrilix_exam_regularpaper where tm_istg!='1' and paper_id=" + PublicProperty.PaperID + " and tm_type='"+Escape(type_id)+"'";
             return Convert.ToInt32(DBHelper.DoExecuteScalar(sql));
         }
         /// <summary>
