@@ -9,7 +9,7 @@ using ZenbeTia_BLL;
 
 namespace ZenbeTia.Tests
 {
-    /// <summary>L8 self-built papers, L9 exam papers, L11 security.</summary>
+    /// <summary>Self-built papers, exam papers, security.</summary>
     public class PaperTests : DbTest
     {
         private static void Options(params (string type, int count)[] options)

@@ -7,7 +7,7 @@ using ZenbeTia_BLL;
 
 namespace ZenbeTia.Tests
 {
-    /// <summary>P1 start, P2 main window, P3 category tree, P4 trial prompt, P5 practice page, P6 practice answering.</summary>
+    /// <summary>Start, main window, category tree, trial prompt, practice page, practice answering.</summary>
     public class ProgramTests : DbTest
     {
         private static void Bank()

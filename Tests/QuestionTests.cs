@@ -6,7 +6,7 @@ using ZenbeTia_BLL;
 
 namespace ZenbeTia.Tests
 {
-    /// <summary>L1 questions, L2 directories and outlines, L3 lookups, L10 question counting.</summary>
+    /// <summary>Questions, directories and outlines, lookups, question counting.</summary>
     public class QuestionTests : DbTest
     {
         [Fact]

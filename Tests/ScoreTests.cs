@@ -7,7 +7,7 @@ using ZenbeTia_BLL;
 
 namespace ZenbeTia.Tests
 {
-    /// <summary>L4 type scores, L5 statistics records, L6 wrong-question bank, L7 scoring.</summary>
+    /// <summary>Type scores, statistics records, wrong-question bank, scoring.</summary>
     public class ScoreTests : DbTest
     {
         private static void Answer(string basetx, string answer, string chosen)

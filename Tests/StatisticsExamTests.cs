@@ -7,7 +7,7 @@ using ZenbeTia_BLL;
 
 namespace ZenbeTia.Tests
 {
-    /// <summary>P7 statistics, P8 registration, P9 exam, P10 results.</summary>
+    /// <summary>Statistics, registration, exam, results.</summary>
     public class StatisticsExamTests : DbTest
     {
         [Fact]
