@@ -65,11 +65,11 @@ namespace ZenbeTia
             this.panel2.SuspendLayout();
             base.SuspendLayout();
             this.panel1.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-            this.panel1.BackColor = Color.FromArgb(0xe1, 0xf4, 0xff);
+            this.panel1.BackColor = Color.FromArgb(225, 244, 255);
             this.panel1.Controls.Add(this.panel2);
             this.panel1.Location = new Point(5, 30);
             this.panel1.Name = "panel1";
-            this.panel1.Size = new Size(0x3be, 0x1dd);
+            this.panel1.Size = new Size(958, 477);
 
             this.panel1.TabIndex = 1;
             this.panel2.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
@@ -80,17 +80,17 @@ namespace ZenbeTia
             this.panel2.Controls.Add(this.userButtonControl1);
             this.panel2.Location = new Point(0, 1);
             this.panel2.Name = "panel2";
-            this.panel2.Size = new Size(0x3be, 0x16e);
+            this.panel2.Size = new Size(958, 366);
 
             this.panel2.TabIndex = 1;
             this.textBox1.Anchor = AnchorStyles.Top;
             this.textBox1.BackColor = Color.White;
             this.textBox1.BorderStyle = BorderStyle.FixedSingle;
-            this.textBox1.Font = new Font("宋体", 9f, FontStyle.Bold, GraphicsUnit.Point, 0x86);
-            this.textBox1.Location = new Point(0xf7, 0xa3);
+            this.textBox1.Font = new Font("宋体", 9f, FontStyle.Bold, GraphicsUnit.Point, 134);
+            this.textBox1.Location = new Point(247, 163);
             this.textBox1.Name = "textBox1";
             this.textBox1.ReadOnly = true;
-            this.textBox1.Size = new Size(0xe7, 0x15);
+            this.textBox1.Size = new Size(231, 21);
 
             this.textBox1.TabIndex = 1;
             this.textBox1.Text = "1000001";
@@ -102,9 +102,9 @@ namespace ZenbeTia
             this.userButtonControl1.ButtonText = "";
             this.userButtonControl1.Cursor = Cursors.Hand;
             this.userButtonControl1.ForeColor = Color.Black;
-            this.userButtonControl1.Location = new Point(0x142, 0xec);
+            this.userButtonControl1.Location = new Point(322, 236);
             this.userButtonControl1.Name = "userButtonControl1";
-            this.userButtonControl1.Size = new Size(0x80, 0x26);
+            this.userButtonControl1.Size = new Size(128, 38);
 
             this.userButtonControl1.TabIndex = 0;
             this.userButtonControl1.Click += new EventHandler(this.button1_Click);
@@ -115,16 +115,16 @@ namespace ZenbeTia
             this.closeBut.BackImage3 = Properties.Resources.closeBtn03;
             this.closeBut.ButtonText = null;
             this.closeBut.Cursor = Cursors.Hand;
-            this.closeBut.Location = new Point(0x3af, 4);
+            this.closeBut.Location = new Point(943, 4);
             this.closeBut.Name = "closeBut";
-            this.closeBut.Size = new Size(0x1c, 20);
+            this.closeBut.Size = new Size(28, 20);
 
             this.closeBut.TabIndex = 9;
             this.closeBut.Click += new EventHandler(this.closeBut_Click);
             base.AutoScaleDimensions = new SizeF(6f, 12f);
             base.AutoScaleMode = AutoScaleMode.Font;
             this.BackgroundImage = Properties.Resources.mainWinBg;
-            base.ClientSize = new Size(0x3c8, 0x207);
+            base.ClientSize = new Size(968, 519);
             base.Controls.Add(this.closeBut);
             base.Controls.Add(this.panel1);
             base.FormBorderStyle = FormBorderStyle.None;

@@ -372,7 +372,7 @@ namespace ZenbeTia
             this.panPaper.Controls.Add(this.btnStart);
             this.panPaper.Dock = DockStyle.Top;
             this.panPaper.Name = "panPaper";
-            this.panPaper.Size = new Size(0x3c8, 70);
+            this.panPaper.Size = new Size(968, 70);
             this.lblTime.AutoSize = true;
             this.lblTime.ForeColor = Color.Red;
             this.lblTime.Location = new Point(20, 10);
@@ -414,8 +414,8 @@ namespace ZenbeTia
             this.timer1.Tick += new EventHandler(this.timer1_Tick);
             base.AutoScaleDimensions = new SizeF(6f, 12f);
             base.AutoScaleMode = AutoScaleMode.Font;
-            this.BackColor = Color.FromArgb(0xe1, 0xf4, 0xff);
-            base.ClientSize = new Size(0x3c8, 0x207);
+            this.BackColor = Color.FromArgb(225, 244, 255);
+            base.ClientSize = new Size(968, 519);
             base.Controls.Add(this.panExam);
             base.Controls.Add(this.panPaper);
             base.Name = "Galrilix_ExamForm2";

@@ -36,27 +36,27 @@ namespace ZenbeTia
             base.Close();
         }
 
-        public void DataGridViewStyle(DataGridView dgvworongquestions)
+        public void DataGridViewStyle(DataGridView grid)
         {
-            dgvworongquestions.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
-            dgvworongquestions.EnableHeadersVisualStyles = false;
-            dgvworongquestions.ColumnHeadersDefaultCellStyle.ForeColor = Color.FromArgb(0x51, 0x51, 0x51);
-            dgvworongquestions.ColumnHeadersDefaultCellStyle.BackColor = Color.FromArgb(0xe8, 0xe8, 0xe8);
-            dgvworongquestions.ColumnHeadersDefaultCellStyle.SelectionBackColor = Color.FromArgb(0xef, 0xef, 0xef);
-            dgvworongquestions.BorderStyle = BorderStyle.None;
-            dgvworongquestions.ColumnHeadersBorderStyle = DataGridViewHeaderBorderStyle.Single;
-            dgvworongquestions.Font = new Font("Tahoma", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            dgvworongquestions.ColumnHeadersDefaultCellStyle.Font = new Font("Tahoma", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
-            dgvworongquestions.ColumnHeadersHeight = 30;
-            dgvworongquestions.RowTemplate.Height = 0x1c;
-            dgvworongquestions.GridColor = Color.FromArgb(0xd5, 0xd5, 0xd5);
-            dgvworongquestions.Margin = new Padding(0);
-            dgvworongquestions.RowsDefaultCellStyle.BackColor = Color.FromArgb(250, 250, 250);
-            dgvworongquestions.AlternatingRowsDefaultCellStyle.BackColor = Color.FromArgb(0xff, 0xff, 0xff);
-            dgvworongquestions.RowTemplate.DefaultCellStyle.SelectionBackColor = Color.FromArgb(0xe8, 0xe8, 0xe8);
-            dgvworongquestions.RowTemplate.DefaultCellStyle.SelectionForeColor = Color.FromArgb(0, 0x48, 0xa2);
-            dgvworongquestions.CellBorderStyle = DataGridViewCellBorderStyle.SingleHorizontal;
-            dgvworongquestions.AllowUserToAddRows = false;
+            grid.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+            grid.EnableHeadersVisualStyles = false;
+            grid.ColumnHeadersDefaultCellStyle.ForeColor = Color.FromArgb(81, 81, 81);
+            grid.ColumnHeadersDefaultCellStyle.BackColor = Color.FromArgb(232, 232, 232);
+            grid.ColumnHeadersDefaultCellStyle.SelectionBackColor = Color.FromArgb(239, 239, 239);
+            grid.BorderStyle = BorderStyle.None;
+            grid.ColumnHeadersBorderStyle = DataGridViewHeaderBorderStyle.Single;
+            grid.Font = new Font("Tahoma", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
+            grid.ColumnHeadersDefaultCellStyle.Font = new Font("Tahoma", 8.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
+            grid.ColumnHeadersHeight = 30;
+            grid.RowTemplate.Height = 28;
+            grid.GridColor = Color.FromArgb(213, 213, 213);
+            grid.Margin = new Padding(0);
+            grid.RowsDefaultCellStyle.BackColor = Color.FromArgb(250, 250, 250);
+            grid.AlternatingRowsDefaultCellStyle.BackColor = Color.FromArgb(255, 255, 255);
+            grid.RowTemplate.DefaultCellStyle.SelectionBackColor = Color.FromArgb(232, 232, 232);
+            grid.RowTemplate.DefaultCellStyle.SelectionForeColor = Color.FromArgb(0, 72, 162);
+            grid.CellBorderStyle = DataGridViewCellBorderStyle.SingleHorizontal;
+            grid.AllowUserToAddRows = false;
         }
 
         protected override void Dispose(bool disposing)
@@ -91,15 +91,15 @@ namespace ZenbeTia
             this.dgvmessage.BackgroundColor = Color.White;
             this.dgvmessage.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dgvmessage.Columns.AddRange(new DataGridViewColumn[] { this.Column1, this.Column2, this.Column3, this.Column4, this.Column5, this.Column6, this.Column7 });
-            this.dgvmessage.Location = new Point(12, 0x37);
+            this.dgvmessage.Location = new Point(12, 55);
             this.dgvmessage.MultiSelect = false;
             this.dgvmessage.Name = "dgvmessage";
             this.dgvmessage.ReadOnly = true;
             this.dgvmessage.RowHeadersVisible = false;
-            this.dgvmessage.RowTemplate.Height = 0x17;
+            this.dgvmessage.RowTemplate.Height = 23;
             this.dgvmessage.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.dgvmessage.ShowEditingIcon = false;
-            this.dgvmessage.Size = new Size(560, 0xeb);
+            this.dgvmessage.Size = new Size(560, 235);
 
             this.dgvmessage.TabIndex = 0;
             this.Column1.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
@@ -141,10 +141,10 @@ namespace ZenbeTia
             this.Column7.ReadOnly = true;
             this.label1.AutoSize = true;
             this.label1.BackColor = Color.Transparent;
-            this.label1.Font = new Font("宋体", 26.25f, FontStyle.Bold, GraphicsUnit.Point, 0x86);
-            this.label1.Location = new Point(0xaf, 3);
+            this.label1.Font = new Font("宋体", 26.25f, FontStyle.Bold, GraphicsUnit.Point, 134);
+            this.label1.Location = new Point(175, 3);
             this.label1.Name = "label1";
-            this.label1.Size = new Size(0xe7, 0x23);
+            this.label1.Size = new Size(231, 35);
             this.label1.TabIndex = 1;
             this.label1.Text = "本次测试结果";
             this.btnTrue.BackColor = Color.Transparent;
@@ -153,12 +153,12 @@ namespace ZenbeTia
             this.btnTrue.BackImage3 = Properties.Resources.sureBtn03;
             this.btnTrue.ButtonText = "";
             this.btnTrue.Cursor = Cursors.Hand;
-            this.btnTrue.Font = new Font("宋体", 12f, FontStyle.Regular, GraphicsUnit.Point, 0x86);
+            this.btnTrue.Font = new Font("宋体", 12f, FontStyle.Regular, GraphicsUnit.Point, 134);
             this.btnTrue.ForeColor = Color.Black;
-            this.btnTrue.Location = new Point(0xed, 0x12b);
+            this.btnTrue.Location = new Point(237, 299);
             this.btnTrue.Margin = new Padding(5);
             this.btnTrue.Name = "btnTrue";
-            this.btnTrue.Size = new Size(0x75, 0x21);
+            this.btnTrue.Size = new Size(117, 33);
 
             this.btnTrue.TabIndex = 2;
             this.btnTrue.Click += new EventHandler(this.btnTrue_Click);
@@ -167,7 +167,7 @@ namespace ZenbeTia
             this.BackColor = Color.White;
             this.BackgroundImage = Properties.Resources.mainWinBg;
             this.BackgroundImageLayout = ImageLayout.Stretch;
-            base.ClientSize = new Size(0x248, 0x15c);
+            base.ClientSize = new Size(584, 348);
             base.Controls.Add(this.btnTrue);
             base.Controls.Add(this.label1);
             base.Controls.Add(this.dgvmessage);
@@ -196,23 +196,23 @@ namespace ZenbeTia
         /// </summary>
         private void ShowMessage()
         {
-            int num = 0;
-            int num2 = 0;
-            int num3 = 0;
-            double num4 = 0.0;
-            decimal d = new decimal(0);
-            int num5 = 0;
+            int trueCount = 0;
+            int falseCount = 0;
+            int nullCount = 0;
+            double correctProportion = 0.0;
+            decimal lastScore = 0M;
+            int allCount = 0;
             int index = 0;
             // Covers only the rows present before the totals row is added. An empty list yields a
             // single all-zero totals row.
             while (index < PublicProperty.socker.Count)
             {
-                num5 += PublicProperty.socker[index].AllQuestionsCount;
-                num += PublicProperty.socker[index].TrueQuestionsCount;
-                num2 += PublicProperty.socker[index].FalseQuestionsCount;
-                num3 += PublicProperty.socker[index].NullQuestionsCount;
-                num4 += PublicProperty.socker[index].CorrectProportion;
-                d += PublicProperty.socker[index].LastScore;
+                allCount += PublicProperty.socker[index].AllQuestionsCount;
+                trueCount += PublicProperty.socker[index].TrueQuestionsCount;
+                falseCount += PublicProperty.socker[index].FalseQuestionsCount;
+                nullCount += PublicProperty.socker[index].NullQuestionsCount;
+                correctProportion += PublicProperty.socker[index].CorrectProportion;
+                lastScore += PublicProperty.socker[index].LastScore;
                 index++;
             }
             // Overall accuracy is total right over total questions, not an average of the per-type
@@ -220,19 +220,19 @@ namespace ZenbeTia
             // zero.
             AB_Score item = new AB_Score {
                 QuesType = "全部",
-                AllQuestionsCount = num5,
-                TrueQuestionsCount = num,
-                FalseQuestionsCount = num2,
-                NullQuestionsCount = num3,
-                CorrectProportion = (num5 == 0) ? 0.0 : Convert.ToDouble((Convert.ToDecimal(num) / Convert.ToDecimal(num5)) * 100M)
+                AllQuestionsCount = allCount,
+                TrueQuestionsCount = trueCount,
+                FalseQuestionsCount = falseCount,
+                NullQuestionsCount = nullCount,
+                CorrectProportion = (allCount == 0) ? 0.0 : Convert.ToDouble((Convert.ToDecimal(trueCount) / Convert.ToDecimal(allCount)) * 100M)
             };
             // Rounds to two decimals through text, so 77.777… becomes 77.78. Formatting and
             // parsing both use the current culture.
-            num4 = Convert.ToDouble(item.CorrectProportion.ToString("0.00"));
-            item.CorrectProportion = num4;
+            correctProportion = Convert.ToDouble(item.CorrectProportion.ToString("0.00"));
+            item.CorrectProportion = correctProportion;
             // double.ToString drops trailing zeros, so 50.00 shows as "50%".
-            item.CorrectProportions = num4.ToString() + "%";
-            item.LastScore = d;
+            item.CorrectProportions = correctProportion.ToString() + "%";
+            item.LastScore = lastScore;
             PublicProperty.socker.Add(item);
             // Only the designer columns appear, each bound by DataPropertyName. The percentage
             // column shows the string property, not the number.
