@@ -60,7 +60,7 @@ namespace ZenbeTia
                 e.DrawBackground();
             }
             //定义文本字体
-            Font _tabFont = new Font("Arial", (float)10.0, FontStyle.Bold, GraphicsUnit.Pixel);
+            Font _tabFont = new Font("Arial", 10f, FontStyle.Bold, GraphicsUnit.Pixel);
 
             //定义文本对齐方式
             StringFormat _stringFlag = new StringFormat();
@@ -68,7 +68,7 @@ namespace ZenbeTia
             _stringFlag.LineAlignment = StringAlignment.Center;
 
             //绘制选项卡标题
-            g.DrawString(_tabPage.Text, _tabFont, _textBrush, (RectangleF)_tabBounds, _stringFlag);
+            g.DrawString(_tabPage.Text, _tabFont, _textBrush, _tabBounds, _stringFlag);
             _textBrush.Dispose();
             _tabFont.Dispose();
             _stringFlag.Dispose();

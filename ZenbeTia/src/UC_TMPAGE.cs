@@ -43,18 +43,18 @@ namespace ZenbeTia
         #region Construction method
 
         //静态试题Id
-        private static int s;
+        private static int mainID;
 
         /// <summary>
         /// Static, so every instance of this control shares one value.
         /// </summary>
         public static int MainID
         {
-            get { return UC_TMPAGE.s; }
-            set { UC_TMPAGE.s = value; }
+            get { return UC_TMPAGE.mainID; }
+            set { UC_TMPAGE.mainID = value; }
         }
 
-        private int t;
+        private int answerCount;
 
 
         /// <summary>
@@ -63,8 +63,8 @@ namespace ZenbeTia
         /// </summary>
         public int AnswerCount
         {
-            get { return t; }
-            set { t = value; }
+            get { return answerCount; }
+            set { answerCount = value; }
         }
 
         private void UC_TMPAGE_Load(object sender, EventArgs e)
@@ -272,13 +272,13 @@ namespace ZenbeTia
             // The hidden input holds the answer, but AnserXuanZe skips hidden inputs, so it never
             // enters the submitted result.
             htmlStr += "<input type=\"hidden\" name=\"tmId\" value='" + row["tm_answer"] + "'/>";
-            string tixingStr = row["tm_basetx"].ToString(); ;
-            string tgStr = row["tm_istg"].ToString(); ;
+            string tixingStr = row["tm_basetx"].ToString();
+            string tgStr = row["tm_istg"].ToString();
             // When tm_istg is "0" and tm_tmid is set, the stem of row tm_tmid is rendered above
             // this question. Convert.ToInt32 throws if tm_tmid is not numeric.
             if (tgStr != null && tgStr == "0")
             {
-                string tmId = row["tm_tmid"].ToString(); ;
+                string tmId = row["tm_tmid"].ToString();
                 if (tmId != null && tmId != "")
                 {
                     htmlStr = htmlStr + createTMtg(Convert.ToInt32(tmId));
@@ -502,7 +502,7 @@ namespace ZenbeTia
                     rightAnswerCount = rightAnswerCount + 1;
                     // Example: 3 right out of 4 answered gives 0.75, shown as "75%". The value is
                     // rounded to two places before scaling to a percentage.
-                    double bl = ((double)rightAnswerCount) / ((double)datiCount.Count);
+                    double bl = (double)rightAnswerCount / datiCount.Count;
                     bl = Math.Round(bl, 2);
                     string blv = (bl * 100) + "%";
                     label4.Text = "正确题数：" + rightAnswerCount + "   正确率：" + blv;
@@ -529,7 +529,7 @@ namespace ZenbeTia
                         this.AnswerCount = this.AnswerCount + 1;
                         label2.Visible = true;
 
-                        double bl = ((double)rightAnswerCount) / ((double)datiCount.Count);
+                        double bl = (double)rightAnswerCount / datiCount.Count;
                         bl = Math.Round(bl, 2);
                         string blv = (bl * 100) + "%";
                         label4.Text = "正确题数：" + rightAnswerCount + "   正确率：" + blv;
@@ -677,7 +677,6 @@ namespace ZenbeTia
                         // works.
                         if (bool.Parse(inputsCollection[i].GetAttribute("checked")))//控件的选择状态为“checked”，意为被选择
                         {
-                            string strName = inputsCollection[i].GetAttribute("name").ToString();//获取控件的名称
                             string strValue = inputsCollection[i].GetAttribute("value");//获取控件的值
                             result += "," + strValue;//将获取的值存储到自定义的变量中
                         }

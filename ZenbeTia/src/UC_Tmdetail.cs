@@ -47,24 +47,23 @@ namespace ZenbeTia
         /// <summary>
         /// 加载目录树
         /// </summary>
-        public void DirectoryShow(string datasouth)
+        public void DirectoryShow(string dataSource)
         {
 
 
-            DataTable dt = GetDirectoryTable(datasouth);
+            DataTable dt = GetDirectoryTable(dataSource);
 
             //表示目录树的根节点
             foreach (DataRow dr in dt.Rows)
             {
-                string ss = dr["tree_id"].ToString();
+                string treeId = dr["tree_id"].ToString();
                 // Only rows with tree_id "0" become roots, and Featch attaches their descendants.
-                if (ss == "0")
+                if (treeId == "0")
                 {
                     TreeNode rootNode = new TreeNode();
                     rootNode.Tag = dr["tree_id"].ToString();
                     rootNode.Text = dr["tree_fieldname"].ToString();
-                    string id = dr["tree_id"].ToString();
-                    Featch(rootNode, id, dt);
+                    Featch(rootNode, treeId, dt);
                     rootNode.ImageIndex = 0;
                     tvdatamessage.Nodes.Add(rootNode);
 
@@ -193,7 +192,7 @@ namespace ZenbeTia
             }
 
 
-            bool isClickIten = true;
+            bool isClickItem = true;
 
             // "0" means trial. Yes opens registration and skips loading, while No still loads the
             // category.
@@ -208,16 +207,16 @@ namespace ZenbeTia
                     frmSecurity.ShowDialog();
                     frmSecurity.Dispose();
                     
-                    isClickIten = false;
+                    isClickItem = false;
                 }
                 else
                 {
-                    isClickIten = true;
+                    isClickItem = true;
                 }
             }
 
 
-            if (isClickIten)
+            if (isClickItem)
             {
 
 

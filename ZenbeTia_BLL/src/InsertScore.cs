@@ -88,11 +88,11 @@ namespace ZenbeTia_BLL
         //修改分数
         public static bool UpdateSocore(List<AB_Topic> list)
         {
-            DbTransaction ddd = null;
+            DbTransaction transaction = null;
             try
             {
                 SQLiteCommand comm = new SQLiteCommand(DBHelper.Con);
-                ddd = DBHelper.Con.BeginTransaction();
+                transaction = DBHelper.Con.BeginTransaction();
                 for (int i = 0; i < list.Count; i++)
                 {
                     string sql;
@@ -103,7 +103,7 @@ namespace ZenbeTia_BLL
                     comm.Parameters.AddWithValue("tmform_name", list[i].T_TypeName ?? "");
                     comm.ExecuteNonQuery();
                 }
-                ddd.Commit();
+                transaction.Commit();
                 return true;
             }
             catch (Exception ex)
@@ -113,9 +113,9 @@ namespace ZenbeTia_BLL
             finally
             {
                 //未提交的修改在这里撤销
-                if (ddd != null)
+                if (transaction != null)
                 {
-                    ddd.Dispose();
+                    transaction.Dispose();
                 }
             }
         }
