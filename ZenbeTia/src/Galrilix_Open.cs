@@ -21,9 +21,9 @@ namespace ZenbeTia
             // Disable first so the 2000 ms timer fires once; otherwise each tick opens another
             // main window.
             timer1.Enabled = false;
-            Galrilix_Main login = new Galrilix_Main();
-            login.Opacity = 1;
-            login.Show();
+            Galrilix_Main main = new Galrilix_Main();
+            main.Opacity = 1;
+            main.Show();
             this.Hide();
         }
     }
